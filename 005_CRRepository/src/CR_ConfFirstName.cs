@@ -1,0 +1,8 @@
+namespace CRRepository
+{
+    public class CR_ConfFirstName
+    {
+        public int FirstNameID;
+        public string Name;
+    }
+}

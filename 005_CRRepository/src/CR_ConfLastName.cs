@@ -1,0 +1,8 @@
+namespace CRRepository
+{
+    public class CR_ConfLastName
+    {
+        public int LastNameID;
+        public string LastName;
+    }
+}
