@@ -11,12 +11,23 @@
 using System;
 using System.ComponentModel;
 using System.Data.EntityClient;
+using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 [assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("ProjectDBModel", "FK_PageKeywordConnection_0", "ProjectPage", RelationshipMultiplicity.ZeroOrOne, typeof(CRClientDB.ProjectPage), "PageKeywordConnection", RelationshipMultiplicity.Many, typeof(CRClientDB.PageKeywordConnection), true)]
+[assembly: EdmRelationshipAttribute("ProjectDBModel", "FK_PageKeywordConnection_1", "Keywords", RelationshipMultiplicity.ZeroOrOne, typeof(CRClientDB.Keyword), "PageKeywordConnection", RelationshipMultiplicity.Many, typeof(CRClientDB.PageKeywordConnection), true)]
+[assembly: EdmRelationshipAttribute("ProjectDBModel", "FK_PostWebPage_0", "WebSite", RelationshipMultiplicity.ZeroOrOne, typeof(CRClientDB.WebSite), "PostWebPage", RelationshipMultiplicity.Many, typeof(CRClientDB.PostWebPage), true)]
+[assembly: EdmRelationshipAttribute("ProjectDBModel", "FK_PostWebPage_1", "Messages", RelationshipMultiplicity.ZeroOrOne, typeof(CRClientDB.Message), "PostWebPage", RelationshipMultiplicity.Many, typeof(CRClientDB.PostWebPage), true)]
+[assembly: EdmRelationshipAttribute("ProjectDBModel", "FK_StatusProfileWebsite_1", "WebSite", RelationshipMultiplicity.ZeroOrOne, typeof(CRClientDB.WebSite), "StatusProfileWebsite", RelationshipMultiplicity.Many, typeof(CRClientDB.StatusProfileWebsite), true)]
+
+#endregion
+
 namespace CRClientDB
 {
     #region Contexts

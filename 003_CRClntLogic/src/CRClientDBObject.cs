@@ -27,11 +27,11 @@ namespace CRClntLogic
                 if (m_DB == null)
                 {
                     m_DB = new CRRepository.CompactSqlDB(m_ProjectName);
-                    m_DB.Connect(CRRepository.eRepositoryType.eRepositoryTypeClient);
+                    m_DB.Connect(CRRepository.eRepositoryType.RT_Data);
                 }
                 else if (!(m_DB.IsConnected()))
                 {
-                    m_DB.Connect(CRRepository.eRepositoryType.eRepositoryTypeClient);
+                    m_DB.Connect(CRRepository.eRepositoryType.RT_Data);
                 }
 
 

@@ -161,7 +161,7 @@ namespace CRHelpers
 
 				if  ((lst_fields == null) && (i_doc.GetType().ToString().ToLower().Contains("iframe")))
 				{
-					lst_fields = (i_doc.childNodes);
+					lst_fields = (mshtml.IHTMLElementCollection)(i_doc.childNodes);
 				}
 
 				Regex regex = null;

@@ -21,6 +21,11 @@ namespace ExtendedWebBrowser2
         public ShowMessageEventArgs(string text, string caption, int
                                   type, string helpFile, int helpContext)
         {
+            Text = text;
+            Caption = caption;
+            Type = type;
+            HelpFile = helpFile;
+            HelpContext = helpContext;
         }
 
         /// <summary>
