@@ -27,7 +27,7 @@ namespace CRRepository
             switch (RepType)
             {
                 case eRepositoryType.RT_Data:
-                    m_SqlCeConnection.ConnectionString = ConfigurationManager.ConnectionStrings[CRConstants.constClientDataDBName].ConnectionString + m_ProjectName + CRConstants.constmdfExtension;
+                    m_SqlCeConnection.ConnectionString = ConfigurationManager.ConnectionStrings[CRConstants.constClientProjectsDirName].ConnectionString + m_ProjectName + CRConstants.constmdfExtension;
                     break;
                 case eRepositoryType.RT_ClientConfig:
                     m_SqlCeConnection.ConnectionString = ConfigurationManager.ConnectionStrings[CRConstants.constConnectionDBName].ConnectionString;
