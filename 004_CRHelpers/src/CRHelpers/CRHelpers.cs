@@ -90,7 +90,7 @@ namespace CRHelpers
 
             //add the start url to the Queue
             string str_startURL = m_crawlRequest.m_URL;
-            wrapper_add_url_to_queue(str_startURL);                          
+            str_startURL = wrapper_add_url_to_queue(str_startURL);                          
             Uri startUri = new Uri(str_startURL);
             wrapper_add_url_to_queue(startUri);
             
@@ -257,7 +257,7 @@ namespace CRHelpers
             return oURLToCrawl;            
         }
 
-        private void wrapper_add_url_to_queue(String surl)
+        private string wrapper_add_url_to_queue(String surl)
         {
             //http match              
             if (!surl.StartsWith(Uri.UriSchemeHttp))
@@ -265,6 +265,7 @@ namespace CRHelpers
 
             if (surl.IndexOf("/", Uri.SchemeDelimiter.Length + Uri.UriSchemeHttp.Length + 1) == -1) //end with / after http:// (7 chars)
                 surl = surl + '/';
+            return surl;
         }
     }
     //-----------------------------------------------------    
@@ -299,7 +300,7 @@ namespace CRHelpers
                 if (searchResult.IndexOf("This word appears to have no related synonyms.") < 0)
                 {
                     //get best_Matches (define & get match result collection)
-                    string strregex_best_matches = @"<div class='SectionBoxIC' id='best-"; //gets <div class='SectionBoxIC'  id='best-similar'>..</div>
+                    string strregex_best_matches = @"<div class='SectionBoxIC' id='best-.*?</div>"; //gets <div class='SectionBoxIC'  id='best-similar'>..</div>
                     Match matchResult = RegexUtils.get_regexp_match(searchResult, strregex_best_matches);
                     if (matchResult.Success == true)
                     {
