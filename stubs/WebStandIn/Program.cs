@@ -89,12 +89,14 @@ namespace WebStandIn
             return "<html><head><title>" + word + "</title></head><body>\n<div class='SectionBoxIC' id='best-similar'>" + links + "</div>\n</body></html>";
         }
 
-        // "tbr?ch=NHASH&q=info:URL": "Rank_1:1:N" from ranks.txt when HASH is the URL's; refused otherwise.
+        // "tbr?ch=NHASH&q=info:URL": "Rank_1:1:N" from ranks.txt when HASH is that of "info:URL" (GooglePageRank)
+        // or of URL (GooglePR), as the two callers compute it; refused otherwise.
         private static string Rank(Uri url, ref int status)
         {
             var query = HttpUtility.ParseQueryString(url.Query);
             string pageUrl = query["q"].Substring("info:".Length);
-            if (query["ch"].Substring(1) != GooglePR.PerfectHash(pageUrl))
+            string hash = query["ch"].Substring(1);
+            if (hash != GooglePR.PerfectHash(query["q"]) && hash != GooglePR.PerfectHash(pageUrl))
             {
                 status = 403;
                 return "wrong hash";
