@@ -74,20 +74,26 @@ namespace CRRepository
             try
             {
                 SqlCeCommand cmd;
-                cmd = new SqlCeCommand();
-                cmd.Connection = m_SqlCeConnection;
-                cmd.CommandType = System.Data.CommandType.Text;
-                cmd.CommandText = Msg.GetInsertCmd();
-                cmd.ExecuteNonQuery();
-
-                SqlCeCommand cmd2 = new SqlCeCommand();
-                cmd2.Connection = m_SqlCeConnection;
-                cmd2.CommandType = System.Data.CommandType.Text;
-                cmd2.CommandText = Msg.GetSelectByValues();
-                SqlCeDataReader reader2 = cmd2.ExecuteReader();
-                if (reader2.Read())
+                using (cmd = new SqlCeCommand())
                 {
-                    return Msg.GetID(reader2);
+                    cmd.Connection = m_SqlCeConnection;
+                    cmd.CommandType = System.Data.CommandType.Text;
+                    cmd.CommandText = Msg.GetInsertCmd();
+                    cmd.ExecuteNonQuery();
+                }
+
+                using (SqlCeCommand cmd2 = new SqlCeCommand())
+                {
+                    cmd2.Connection = m_SqlCeConnection;
+                    cmd2.CommandType = System.Data.CommandType.Text;
+                    cmd2.CommandText = Msg.GetSelectByValues();
+                    using (SqlCeDataReader reader2 = cmd2.ExecuteReader())
+                    {
+                        if (reader2.Read())
+                        {
+                            return Msg.GetID(reader2);
+                        }
+                    }
                 }
                 return 0;
             }
@@ -101,15 +107,19 @@ namespace CRRepository
         {
             SqlCeCommand cmd;
             SqlCeDataReader reader;
-            cmd = new SqlCeCommand();
-            cmd.Connection = m_SqlCeConnection;
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.CommandText = Msg.GetSelectCmd();
-            reader = cmd.ExecuteReader();
-            while (reader.Read())
+            using (cmd = new SqlCeCommand())
             {
-                Msg.FillMsg(reader);
-                SelectCallback(Msg);
+                cmd.Connection = m_SqlCeConnection;
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = Msg.GetSelectCmd();
+                using (reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        Msg.FillMsg(reader);
+                        SelectCallback(Msg);
+                    }
+                }
             }
             return true;
         }
@@ -117,19 +127,22 @@ namespace CRRepository
         {
             SqlCeCommand cmd;
             SqlCeDataReader reader;
-            cmd = new SqlCeCommand();
-            cmd.Connection = m_SqlCeConnection;
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.CommandText = Msg.GetSelectByIDCmd(ID);
-            reader = cmd.ExecuteReader();
-
-            if (reader.Read())
+            using (cmd = new SqlCeCommand())
             {
-                Msg.FillMsg(reader);
-                return true;
+                cmd.Connection = m_SqlCeConnection;
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = Msg.GetSelectByIDCmd(ID);
+                using (reader = cmd.ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        Msg.FillMsg(reader);
+                        return true;
+                    }
+                    else
+                        return false;
+                }
             }
-            else
-                return false;
         }
         public SqlCeDataReader ExecuteMessage(String i_cmdText)
         {
@@ -158,15 +171,19 @@ namespace CRRepository
         {
             SqlCeCommand cmd;
             SqlCeDataReader reader;
-            cmd = new SqlCeCommand();
-            cmd.Connection = m_SqlCeConnection;
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.CommandText = Msg.GetSelectCBCmd();
-            reader = cmd.ExecuteReader();
-            while (reader.Read())
+            using (cmd = new SqlCeCommand())
             {
-                Msg.FillMsg(reader);
-                SelectCallback(Msg);
+                cmd.Connection = m_SqlCeConnection;
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = Msg.GetSelectCBCmd();
+                using (reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        Msg.FillMsg(reader);
+                        SelectCallback(Msg);
+                    }
+                }
             }
             return true;
         }
@@ -174,19 +191,22 @@ namespace CRRepository
         {
             SqlCeCommand cmd;
             SqlCeDataReader reader;
-            cmd = new SqlCeCommand();
-            cmd.Connection = m_SqlCeConnection;
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.CommandText = Msg.GetSelectSingleRecCmd();
-            reader = cmd.ExecuteReader();
-
-            if (reader.Read())
+            using (cmd = new SqlCeCommand())
             {
-                Msg.FillMsg(reader);
-                return true;
+                cmd.Connection = m_SqlCeConnection;
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = Msg.GetSelectSingleRecCmd();
+                using (reader = cmd.ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        Msg.FillMsg(reader);
+                        return true;
+                    }
+                    else
+                        return false;
+                }
             }
-            else
-                return false;
         }
 
         public int Update(RepositoryMsg Msg)

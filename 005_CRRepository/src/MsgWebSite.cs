@@ -30,8 +30,8 @@ namespace CRRepository
             data.Title = SelectResult["Title"].ToString();
             data.Kind = SelectResult["Kind"].ToString();
             data.TimeStamp = SelectResult["TimeStamp"].ToString();
-            data.linksOKContent = SelectResult["linksOKContent"].ToString() == "YES";
-            data.linksOKSignature = SelectResult["linksOKSignature"].ToString() == "YES";
+            data.linksOKContent = SelectResult["linksOKContent"].ToString() == "True";
+            data.linksOKSignature = SelectResult["linksOKSignature"].ToString() == "True";
             // in case of empty.
             if (SelectResult["PR"].ToString() == string.Empty)
             {

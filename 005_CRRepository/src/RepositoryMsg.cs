@@ -146,7 +146,6 @@ namespace CRRepository
             }
             string retStr = InParam;
             retStr = retStr.Replace("'", "\''");
-            retStr = retStr.Replace("\"", "\"\"");
 
             return retStr;
         }

@@ -40,8 +40,10 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public class SqlCeCommand
+    public class SqlCeCommand : IDisposable
     {
+        private SQLiteCommand m_readerCommand;
+
         public SqlCeConnection Connection { get; set; }
 
         public CommandType CommandType { get; set; }
@@ -71,11 +73,18 @@ namespace System.Data.SqlServerCe
 
         public SqlCeDataReader ExecuteReader()
         {
-            return new SqlCeDataReader(create().ExecuteReader());
+            m_readerCommand = create();
+            return new SqlCeDataReader(m_readerCommand.ExecuteReader());
+        }
+
+        public void Dispose()
+        {
+            if (m_readerCommand != null)
+                m_readerCommand.Dispose();
         }
     }
 
-    public class SqlCeDataReader
+    public class SqlCeDataReader : IDisposable
     {
         private readonly SQLiteDataReader m_reader;
 
@@ -92,6 +101,11 @@ namespace System.Data.SqlServerCe
         public bool Read()
         {
             return m_reader.Read();
+        }
+
+        public void Dispose()
+        {
+            m_reader.Close();
         }
     }
 }

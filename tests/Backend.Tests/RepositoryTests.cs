@@ -28,7 +28,7 @@ namespace Backend.Tests
         public void Web_sites_are_inserted_selected_updated_counted_and_deleted()
         {
             CompactSqlDB db = NewProject("Sites");
-            int first = db.Insert(new MsgWebSite(new DB_WebSite { Url = "http://a.example/", Title = "A", linksOKContent = true }));
+            int first = db.Insert(new MsgWebSite(new DB_WebSite { Url = "http://a.example/", Title = "A \"1\"", linksOKContent = true }));
             int second = db.Insert(new MsgWebSite(new DB_WebSite { Url = "http://b.example/", Title = "B", linksOKSignature = true }));
             Assert.NotEqual(0, first);
             Assert.NotEqual(first, second);
@@ -37,6 +37,7 @@ namespace Backend.Tests
             Assert.True(db.SelectByID(read, first));
             DB_WebSite site = (DB_WebSite)read.m_Data;
             Assert.Equal("http://a.example/", site.Url);
+            Assert.Equal("A \"1\"", site.Title);
             Assert.True(site.linksOKContent);
             Assert.False(site.linksOKSignature);
 
