@@ -79,7 +79,10 @@ namespace Backend.Tests
             string url = "www.example.com/a b";
             Assert.Equal("https://www.example.com/a%20b", new Html().make_legal_url(ref url));
             Assert.Equal("https://www.example.com/a%20b", url);
+            url = "http://www.example.com/";
+            Assert.Equal("http://www.example.com/", new Html().make_legal_url(ref url));
             Assert.Equal("onetwo", Html.strip_html_tags("<p>one</p><b>two</b>"));
+            Assert.Equal("one and two", Html.strip_html_tags("<p>one</p> and <b>two</b>"));
             Assert.Equal(string.Empty, Html.strip_html_tags(null));
         }
     }

@@ -14,7 +14,7 @@ namespace CRHelpers
 
 		public string make_legal_url(ref string i_url)
 		{
-			if (!i_url.Contains("https://")) i_url = "https://" + i_url;
+			if (!i_url.Contains("https://") && !i_url.Contains("http://")) i_url = "https://" + i_url;
 
 			i_url = i_url.Replace(" ","%20");
 
@@ -122,7 +122,7 @@ namespace CRHelpers
 				if (i_html == null)
 					return text_out;
 
-				MatchCollection m = Regex.Matches(i_html, "<.*?>([^<]*)<.*?>");
+				MatchCollection m = Regex.Matches(i_html, "<.*?>([^<]*)(?=<.*?>)");
 
 				if (m.Count > 100000)
 				{
