@@ -26,35 +26,41 @@ namespace CRClientDB
             //connects to the DB
             SQLiteConnection dbConnection = new SQLiteConnection(string.Format("Data Source={0}", projectPath));
             dbConnection.Open();
-            // Splitting on every semicolon runs each piece as its own statement, and
-            // RemoveEmptyEntries drops empty pieces, such as the one after a trailing semicolon.
-            string[] stringSeparators = new string[] { ";" };
-            string[] sqlCommands = i_sql.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);                
-            
-            foreach (string sqlCmd in sqlCommands)
+            try
             {
-                SQLiteCommand command = dbConnection.CreateCommand();
-                try
+                // Splitting on every semicolon runs each piece as its own statement, and
+                // RemoveEmptyEntries drops empty pieces, such as the one after a trailing semicolon.
+                string[] stringSeparators = new string[] { ";" };
+                string[] sqlCommands = i_sql.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);                
+
+                foreach (string sqlCmd in sqlCommands)
                 {
-                    // Pieces that are empty after RegexUtils.removeSpaces are skipped, but the
-                    // original untrimmed text is what gets executed.
-                    string trimmedSqlCmd = RegexUtils.removeSpaces(sqlCmd);
-                    if (trimmedSqlCmd.Length > 0)
+                    SQLiteCommand command = dbConnection.CreateCommand();
+                    try
                     {
-                        command.CommandText = sqlCmd;
-                        command.ExecuteNonQuery();
+                        // Pieces that are empty after RegexUtils.removeSpaces are skipped, but the
+                        // original untrimmed text is what gets executed.
+                        string trimmedSqlCmd = RegexUtils.removeSpaces(sqlCmd);
+                        if (trimmedSqlCmd.Length > 0)
+                        {
+                            command.CommandText = sqlCmd;
+                            command.ExecuteNonQuery();
+                        }
                     }
+                    finally
+                    {
+                        // The command is disposed even when ExecuteNonQuery throws.
+                        if (command != null)
+                        {
+                            command.Dispose();
+                        }
+                    }                                        
                 }
-                finally
-                {
-                    // The command is disposed even when ExecuteNonQuery throws.
-                    if (command != null)
-                    {
-                        command.Dispose();
-                    }
-                }                                        
             }
-            dbConnection.Close();
+            finally
+            {
+                dbConnection.Close();
+            }
         }
 
         public static string getConnectionString(string i_projectName)
