@@ -77,8 +77,8 @@ namespace CRHelpers
             m_sortTree = new SortTree();
             m_numPagesCrawled = 0;
 
-            ThreadParam threadParma = (ThreadParam)i_threadParam;
-            m_crawlRequest = (CrawlRequest)threadParma.m_param;
+            ThreadParam threadParam = (ThreadParam)i_threadParam;
+            m_crawlRequest = (CrawlRequest)threadParam.m_param;
             
 
             if (m_crawlRequest.m_URL.Equals(""))
@@ -90,7 +90,7 @@ namespace CRHelpers
 
             //add the start url to the Queue
             string str_startURL = m_crawlRequest.m_URL;
-            str_startURL = wrapper_add_url_to_queue(str_startURL);                          
+            str_startURL = make_http_url(str_startURL);                          
             Uri startUri = new Uri(str_startURL);
             wrapper_add_url_to_queue(startUri);
             
@@ -117,7 +117,7 @@ namespace CRHelpers
                         break;
                     }
 
-                    m_threadingMng.start_new_parameterized_thread(new ParameterizedThreadStart(this.func), url, wasStopRequested);
+                    m_threadingMng.start_new_parameterized_thread(new ParameterizedThreadStart(this.CrawlPage), url, wasStopRequested);
                 }
                 else  //no new page to search => wait for new urls
                 {                    
@@ -136,7 +136,7 @@ namespace CRHelpers
        
 
         //this is the Thread function!
-        public void func(object i_obj)
+        public void CrawlPage(object i_obj)
         {
             ThreadParam threadParam = (ThreadParam)i_obj;
             Uri uriToCrawl = (Uri)threadParam.m_param;
@@ -198,7 +198,7 @@ namespace CRHelpers
                 i_childPartialURL = (new Uri(i_absoluteBaseUri, i_childPartialURL)).AbsoluteUri;
             }
 
-            wrapper_add_url_to_queue(i_childPartialURL);
+            make_http_url(i_childPartialURL);
             Uri newUri = new Uri(i_childPartialURL);
 
             //Scheme: only http addresses
@@ -257,7 +257,7 @@ namespace CRHelpers
             return oURLToCrawl;            
         }
 
-        private string wrapper_add_url_to_queue(String surl)
+        private string make_http_url(String surl)
         {
             //http match              
             if (!surl.StartsWith(Uri.UriSchemeHttp))
@@ -290,8 +290,8 @@ namespace CRHelpers
             try
             {
                 //get synonyms for a word 
-                string strregex_singfe_word = @"(\w+)\s?";                                               
-                string str_only_single_word = RegexUtils.get_regexp_match_val(i_selected_str, strregex_singfe_word, 1);
+                string strregex_single_word = @"(\w+)\s?";                                               
+                string str_only_single_word = RegexUtils.get_regexp_match_val(i_selected_str, strregex_single_word, 1);
 
                 string search_link = @"http://dictionary.reference.com/browse/" + str_only_single_word;
                 string searchResult = http.http_get_result_html(search_link);
@@ -377,8 +377,8 @@ namespace CRHelpers
 
             //constant initial values; could be the golden ratio, any arbitrally value; the golden ratio is often used.
             a = b = 0x9e3779b9;
-            int LengthX = str.Length;
-            for (; LengthX >= 12; LengthX -= 12, index += 12) //for each 12 inputs loop this
+            int length = str.Length;
+            for (; length >= 12; length -= 12, index += 12) //for each 12 inputs loop this
             {
                 a += (uint)((str[index + 0]) + (str[index + 1] << 8) + (str[index + 2] << 16) + (str[index + 3] << 24));
                 b += (uint)((str[index + 4] + (str[index + 5] << 8) + (str[index + 6] << 16) + (str[index + 7] << 24)));
@@ -388,7 +388,7 @@ namespace CRHelpers
 
             c += (uint)str.Length;
 
-            switch (LengthX)            /// all the case statements fall through to the next 
+            switch (length)            /// all the case statements fall through to the next 
             {
                 case 11: c = c + (uint)((str[index + 10] << 24));
                     goto case 10;
@@ -500,7 +500,7 @@ namespace CRHelpers
                 index = index + 12;
             }
 
-            c = c + (uint)((uint)sURL.Length);
+            c = c + (uint)sURL.Length;
 
             /* all the case statements fall through to the next */
             switch (length)
@@ -519,8 +519,7 @@ namespace CRHelpers
                 case 1: a = (uint)(a + sURL[(int)(index + 0)]); break;
             }
             mix(ref a, ref b, ref c);
-            string returnValue = string.Format("{0}", c);
-            return returnValue;
+            return string.Format("{0}", c);
 
         }
 
