@@ -23,7 +23,7 @@ namespace CRClntLogic
         {
             try
             {
-                CRUtils.MyExtensions.logDebugFormat((object)this, i.cl(496348476), new object[0]);
+                CRUtils.MyExtensions.logDebugFormat(this, i.cl(496348476));
                 if (m_DB == null)
                 {
                     m_DB = new CRRepository.CompactSqlDB(m_ProjectName);
@@ -35,12 +35,12 @@ namespace CRClntLogic
                 }
 
 
-                CRUtils.MyExtensions.logDebugFormat((object)this, i.cl(496348909), new object[0]);
+                CRUtils.MyExtensions.logDebugFormat(this, i.cl(496348909));
                 return true;
             }
             catch (System.Exception e)
             {
-                CRUtils.MyExtensions.logDebugFormat((object)this, i.cl(496348830) + e.Message, new object[0]);
+                CRUtils.MyExtensions.logDebugFormat(this, i.cl(496348830) + e.Message);
                 return false;
             }
         }
