@@ -35,9 +35,9 @@ namespace CRRepository
 
         public static bool CreateNewProject(String i_ProjectName)
         {
-            String forumsPath = CRRepository.getClientProjectsPath();
-            String projectPath = forumsPath + i_ProjectName + CRConstants.constmdfExtension;
-            String projectLdfPath = forumsPath + i_ProjectName + CRConstants.constldfExtension;
+            String projectsPath = CRRepository.getClientProjectsPath();
+            String projectPath = projectsPath + i_ProjectName + CRConstants.constmdfExtension;
+            String projectLdfPath = projectsPath + i_ProjectName + CRConstants.constldfExtension;
             String clientDataDBPath = CRRepository.getClientDataDBPath();
 
             try

@@ -144,10 +144,7 @@ namespace CRRepository
             {
                 return InParam;
             }
-            string retStr = InParam;
-            retStr = retStr.Replace("'", "\''");
-
-            return retStr;
+            return InParam.Replace("'", "''");
         }
 
         protected static string EscapeSqlString(string InParam)
