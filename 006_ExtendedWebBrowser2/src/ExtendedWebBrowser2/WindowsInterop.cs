@@ -21,7 +21,7 @@ namespace ExtendedWebBrowser2
         /// Held in a static field so the delegate passed to the native hook is never
         /// garbage-collected while the hook is installed.
         /// </summary>
-        private static HookProcedure keyboardCallback = KeyboardCallback;
+        private static HookProcedure hookCallback = HookCallback;
         private static Mapper<bool, bool> IsAlertVisible;
         private static RefPairPredicate<string, string, bool> ShowAlert;
 
@@ -31,9 +31,9 @@ namespace ExtendedWebBrowser2
         /// </summary>
         private struct HookMessage
         {
-            public IntPtr Param1;
-            public IntPtr Param2;
-            public IntPtr Extra;
+            public IntPtr Result;
+            public IntPtr LParam;
+            public IntPtr WParam;
             public uint Message;
             public IntPtr WindowHandle;
         }
@@ -109,7 +109,7 @@ namespace ExtendedWebBrowser2
                 // The hook watches only messages on the calling thread, so this must run on the
                 // thread that owns the browser windows.
                 uint threadId = (uint)AppDomain.GetCurrentThreadId();
-                hook = SetWindowsHookEx(HookType.WH_CALLWNDPROCRET, keyboardCallback, IntPtr.Zero, threadId);
+                hook = SetWindowsHookEx(HookType.WH_CALLWNDPROCRET, hookCallback, IntPtr.Zero, threadId);
             }
         }
 
@@ -124,7 +124,7 @@ namespace ExtendedWebBrowser2
         }
 
         // Callback method. It's called when an event is captured.
-        private static int KeyboardCallback(int code, IntPtr wParam, IntPtr lParam)
+        private static int HookCallback(int code, IntPtr wParam, IntPtr lParam)
         {
             // A negative code means the message must be passed on without being processed.
             if (code < 0)
@@ -145,8 +145,8 @@ namespace ExtendedWebBrowser2
                 // not.
                 if (windowName.ToString().Contains("script"))
                 {
-                    List<IntPtr> handle = GetChildWindows(msg.WindowHandle);
-                    foreach (IntPtr handleWindow in handle)
+                    List<IntPtr> childWindows = GetChildWindows(msg.WindowHandle);
+                    foreach (IntPtr handleWindow in childWindows)
                     {
                         length = GetWindowTextLength(handleWindow);
                         if (length > 0)
@@ -183,7 +183,7 @@ namespace ExtendedWebBrowser2
             try
             {
                 // EnumChildWindows also visits nested descendants, not just direct children.
-                bool bResult = EnumChildWindows(hWndParent, new ChildWindowCallback(AddWindow), GCHandle.ToIntPtr(lList));
+                EnumChildWindows(hWndParent, new ChildWindowCallback(AddWindow), GCHandle.ToIntPtr(lList));
             }
             finally
             {
@@ -195,7 +195,7 @@ namespace ExtendedWebBrowser2
             return lResult;
         }
 
-        // Adds new enumerated wondow to a list.
+        // Adds new enumerated window to a list.
         private static bool AddWindow(IntPtr hwnd, IntPtr lParam)
         {
             // lParam must come from the GCHandle made in GetChildWindows.
