@@ -61,13 +61,11 @@ namespace CRRepository
         public int GetCount(RepositoryMsg Msg)
         {
             SqlCeCommand cmd;
-            int iCountResult;
             cmd = new SqlCeCommand();
             cmd.Connection = m_SqlCeConnection;
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.CommandText = Msg.GetCountCmd();
-            iCountResult = (Int32)cmd.ExecuteScalar();
-            return iCountResult;
+            return (Int32)cmd.ExecuteScalar();
         }
         public int Insert(RepositoryMsg Msg)
         {
@@ -147,24 +145,20 @@ namespace CRRepository
         public SqlCeDataReader ExecuteMessage(String i_cmdText)
         {
             SqlCeCommand cmd;
-            SqlCeDataReader result;
             cmd = new SqlCeCommand();
             cmd.Connection = m_SqlCeConnection;
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.CommandText = i_cmdText;
-            result = cmd.ExecuteReader();
-            return result;
+            return cmd.ExecuteReader();
         }
         public int ExecuteNonQuery(String i_cmdText)
         {
             SqlCeCommand cmd;
-            int iResult;
             cmd = new SqlCeCommand();
             cmd.Connection = m_SqlCeConnection;
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.CommandText = i_cmdText;
-            iResult = cmd.ExecuteNonQuery();
-            return iResult;
+            return cmd.ExecuteNonQuery();
         }
 
         public bool SelectPropByCB(RepositoryMsg Msg, ActionCallback SelectCallback)
@@ -214,13 +208,11 @@ namespace CRRepository
             try
             {
                 SqlCeCommand cmd;
-                int iResult;
                 cmd = new SqlCeCommand();
                 cmd.Connection = m_SqlCeConnection;
                 cmd.CommandType = System.Data.CommandType.Text;
                 cmd.CommandText = Msg.GetUpdateCmd();
-                iResult = cmd.ExecuteNonQuery();
-                return iResult;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception Ex)
             {
@@ -235,13 +227,11 @@ namespace CRRepository
             try
             {
                 SqlCeCommand cmd;
-                int iResult;
                 cmd = new SqlCeCommand();
                 cmd.Connection = m_SqlCeConnection;
                 cmd.CommandType = System.Data.CommandType.Text;
                 cmd.CommandText = Msg.GetAddRelationshipCmd();
-                iResult = cmd.ExecuteNonQuery();
-                return iResult;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception Ex)
             {
@@ -255,13 +245,11 @@ namespace CRRepository
             try
             {
                 SqlCeCommand cmd;
-                int iResult;
                 cmd = new SqlCeCommand();
                 cmd.Connection = m_SqlCeConnection;
                 cmd.CommandType = System.Data.CommandType.Text;
                 cmd.CommandText = Msg.GetRemoveRelationshipCmd();
-                iResult = cmd.ExecuteNonQuery();
-                return iResult;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception Ex)
             {
@@ -272,13 +260,11 @@ namespace CRRepository
         public int Delete(RepositoryMsg Msg, int ID)
         {
             SqlCeCommand cmd;
-            int iResult;
             cmd = new SqlCeCommand();
             cmd.Connection = m_SqlCeConnection;
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.CommandText = Msg.GetDeleteCmd(ID);
-            iResult = cmd.ExecuteNonQuery();
-            return iResult;
+            return cmd.ExecuteNonQuery();
         }
     }
 }
