@@ -113,9 +113,7 @@ namespace CRHelpers
 
 		public static string strip_html_tags(string i_html)
 		{
-			string text_out = null;
-
-			text_out = string.Empty;
+			string text_out = string.Empty;
 
 			try
 			{
